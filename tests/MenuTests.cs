@@ -79,6 +79,7 @@ public class MenuTests
 		list = Program.SongList<FavoritesManagerFavorite>("Favorites", false);
 		var favorites = Buttons(list);
 		favorites[0].favoriteMark.SetActive(false);
+		favorites[0].gameObject.SetActive(false);
 		list.SetActive(true);
 		Assert.True(favorites[0].gameObject.activeSelf && favorites[0].favoriteMark.activeSelf);
 		Assert.False(favorites[1].gameObject.activeSelf);
