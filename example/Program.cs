@@ -1,5 +1,4 @@
-// The start: builds the menu scene that the Unity editor would hold, runs its frames and taps,
-// and prints what each job did. Favourites come from PlayerPrefs.txt (fav0=1 ...).
+// The start: builds the menu scene the Unity editor would hold, runs it and prints each job.
 using System;
 using UnityEngine;
 
@@ -24,14 +23,12 @@ public static class Program
 		GameObject.Step(0);
 		GameObject.Step(5);
 		Console.WriteLine("Background playing: " + background.GetComponent<Animation>().isPlaying);
-		int i = 0;
 		foreach (Transform song in songs.transform)
-			Console.WriteLine("Song list: song " + i++ + " marked: " + song.gameObject.GetComponent<SongButton>().favoriteMark.activeSelf);
+			Console.WriteLine("Song list, marked: " + song.gameObject.GetComponent<SongButton>().favoriteMark.activeSelf);
 		favorites.SetActive(true);
-		i = 0;
 		foreach (Transform song in favorites.transform)
-			Console.WriteLine("Favourites list: song " + i++ + " shown: " + song.gameObject.activeSelf);
-		for (i = 0; i < 3; i++)
+			Console.WriteLine("Favourites list, shown: " + song.gameObject.activeSelf);
+		for (int i = 0; i < 3; i++)
 		{
 			interstitial.ShowInter();
 			Console.WriteLine("AdsShowed " + PlayerPrefs.GetInt("AdsShowed", 0));

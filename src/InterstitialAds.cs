@@ -36,6 +36,7 @@ public class InterstitialAds : MonoBehaviour
         if (numberOfDie >= 2 && interstitial.IsLoaded())
         {
             interstitial.Show();
+            RequestInterstitial();
             PlayerPrefs.SetInt("AdsShowed", 0);
         } else if (numberOfDie < 2)
         {

@@ -19,6 +19,13 @@ public class RewardedVideo : MonoBehaviour
         RequestRewardedVideo();
     }
 
+    private void OnDestroy()
+    {
+        this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        this.rewardBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        this.rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+    }
+
     /// <summary>
     /// The reward handler only sets a flag, so the PlayerPrefs write and the menu call happen here
     /// in the frame loop.

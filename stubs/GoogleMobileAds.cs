@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin for Unity, with only what src/ calls. Every load
-// succeeds at once, and what a player would see is printed as one line.
+// succeeds at once, and what a player or test needs to see is printed.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -30,7 +30,6 @@ namespace GoogleMobileAds.Api
 		public void Destroy() => Console.WriteLine("Banner destroyed");
 	}
 
-	// Shows once per load.
 	public class InterstitialAd
 	{
 		bool loaded;
@@ -53,10 +52,13 @@ namespace GoogleMobileAds.Api
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdClosed;
 		bool loaded;
-		public void LoadAd(AdRequest request, string adUnitId) => loaded = true;
+		public void LoadAd(AdRequest request, string adUnitId)
+		{
+			loaded = true;
+			Console.WriteLine("Rewarded video loaded");
+		}
 		public bool IsLoaded() => loaded;
 
-		// Plays the video to its end.
 		public void Show()
 		{
 			loaded = false;

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, with only what src/ and the example call. It holds the scene,
-// sends the engine's messages (OnEnable, Start, Update, OnDestroy) and runs coroutines.
+// Stand-in for the Unity engine, with only what src/ and the example call.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -74,7 +73,7 @@ namespace UnityEngine
 				waiting.Add((time + ((WaitForSeconds)routine.Current).seconds, routine));
 		}
 
-		// One frame: coroutines whose wait is over go on, then Start (once) and Update.
+		// One frame: due coroutines, then Start (once) and Update.
 		public static void Step(float seconds)
 		{
 			time += seconds;
@@ -118,7 +117,6 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 
-	// Kept in PlayerPrefs.txt in the working folder, one key=value a line.
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, int> values = File.Exists("PlayerPrefs.txt")

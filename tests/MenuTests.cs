@@ -43,12 +43,18 @@ public class MenuTests
 			interstitial.ShowInter();
 			counts[i] = PlayerPrefs.GetInt("AdsShowed", 0);
 		}
-		Assert.Equal(new[] { 1, 2, 0, 1, 2, 2 }, counts);
+		Assert.Equal(new[] { 1, 2, 0, 1, 2, 0 }, counts);
 	}
 
 	[Fact]
 	public void RewardedVideoUnlocksAPlayAndOpensTheModeChoice()
 	{
+		var old = new GameObject("Ads");
+		old.AddComponent<RewardedVideo>();
+		GameObject.Step(0);
+		UnityEngine.Object.Destroy(old);
+		var console = new StringWriter();
+		System.Console.SetOut(console);
 		PlayerPrefs.SetInt("CanPlay", 0);
 		var menu = new GameObject("Menu").AddComponent<MainMenuController>();
 		menu.modePanel = new GameObject("ModePanel");
@@ -62,7 +68,7 @@ public class MenuTests
 		GameObject.Step(0);
 		Assert.Equal(2, PlayerPrefs.GetInt("CanPlay", 0));
 		Assert.True(menu.modePanel.activeSelf);
-		Assert.True(video.ShowAds());
+		Assert.Equal("Rewarded video loaded\nRewarded video watched\nRewarded video loaded\n", console.ToString());
 	}
 
 	[Fact]
